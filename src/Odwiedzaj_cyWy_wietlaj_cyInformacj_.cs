@@ -7,7 +7,7 @@ namespace Kompozyt
     /// </summary>
     internal class OdwiedzającyWyświetlającyInformację : IOdwiedzający
     {
-        public void Odwiedź(Pracownik pracownik)
+        public void Odwiedź(IPracownik pracownik)
         {
             Console.WriteLine(pracownik.ToString());
         }

@@ -7,7 +7,7 @@ namespace Kompozyt
         /// </summary>
         public int Licznik { get; private set; }
 
-        public void Odwiedź(Pracownik pracownik)
+        public void Odwiedź(IPracownik pracownik)
         {
             Licznik++;
         }

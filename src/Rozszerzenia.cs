@@ -19,6 +19,6 @@ public static class Rozszerzenia
     {
         OdwiedzającySpłaszczający spłaszczający = new();
         kierownik.PrzyjmijWizytę(spłaszczający, 0);
-        return spłaszczający.Tablica;
+        return spłaszczający.Lista.ToArray();
     }
 }
