@@ -17,7 +17,7 @@ namespace Kompozyt
                 "Ewa", "Zielińska", "kierownik katedry");
             Kierownik prodziekan_studenci = new Kierownik(
                 "Katarzyna", "Lewandowska", "prodziekan ds. studentów");
-            Pracownik pracownik3 = new Pracownik(
+            Pracownik laborant = new Pracownik(
                 "Magdalena", "Wójcik", "laborant, planista");
             Kierownik prodziekan_finanse = new Kierownik(
                 "Barbara", "Kamińska", "prodziekan ds. finansów");
@@ -31,13 +31,13 @@ namespace Kompozyt
             dziekan.DodajPodwładnych(kierownik_katedry);
             // Creates a cycle dziekan → kierownik_katedry → dziekan, which the visited flags cut.
             kierownik_katedry.DodajPodwładnych(dziekan);
-            kierownik_katedry.DodajPodwładnych(pracownik3);
+            kierownik_katedry.DodajPodwładnych(laborant);
 
             Console.WriteLine("\n1");
-            IOdwiedzający opi = new OdwiedzającyWyświetlającyInformacje();
+            IOdwiedzający odwiedzającyWyświetlający = new OdwiedzającyWyświetlającyInformacje();
             // Each walk resets the flags at its end, so the next visitor sees the whole hierarchy
             // again.
-            rektor.PrzyjmijWizytę(opi);
+            rektor.PrzyjmijWizytę(odwiedzającyWyświetlający);
 
             Console.WriteLine("\n2");
             OdwiedzającyZliczający odwiedzającyZliczający =
@@ -75,9 +75,9 @@ namespace Kompozyt
 
             Console.WriteLine("\n5");
             // The enumerator skips the rektor, so this prints 6 people, and Count() gives 6.
-            foreach(IPracownik pracownik4 in rektor)
+            foreach(IPracownik pracownik in rektor)
             {
-                Console.WriteLine(pracownik4.ToString());
+                Console.WriteLine(pracownik.ToString());
             }
             Console.WriteLine(rektor.Count());
 
@@ -85,7 +85,7 @@ namespace Kompozyt
             // another full walk.
             IEnumerable<string> tablicaStanowisk = rektor.
                 Cast<IPracownik>(). 
-                Select(pracownik5 => pracownik5.ToString());
+                Select(pracownik => pracownik.ToString());
 
             Console.WriteLine(tablicaStanowisk.Count());
         }
