@@ -84,7 +84,6 @@ namespace Kompozyt
             // The query runs again on every enumeration. Each run builds a fresh snapshot through
             // another full walk.
             IEnumerable<string> tablicaStanowisk = rektor.
-                Cast<IPracownik>(). 
                 Select(pracownik => pracownik.ToString());
 
             Console.WriteLine(tablicaStanowisk.Count());
